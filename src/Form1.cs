@@ -178,11 +178,12 @@ namespace BatchAddData
         {
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
-                readFolder = this.folderBrowserDialog1.SelectedPath;
+                string selectedPath = this.folderBrowserDialog1.SelectedPath;
                 // The chosen folder must lie under the physical path, compared without case, or
-                // sjfolder cannot be derived from it.
-                if (readFolder.StartsWith(this.txtPhysicsPath.Text.Trim(), StringComparison.CurrentCultureIgnoreCase) || readFolder == this.txtPhysicsPath.Text.Trim())  //是否相关的物理路径
+                // sjfolder cannot be derived from it. A refused folder leaves readFolder as it was.
+                if (selectedPath.StartsWith(this.txtPhysicsPath.Text.Trim(), StringComparison.CurrentCultureIgnoreCase) || selectedPath == this.txtPhysicsPath.Text.Trim())  //是否相关的物理路径
                 {
+                    readFolder = selectedPath;
                     this.lblFolderStatus.Text = "影片文件夹为" + readFolder;
                     BeReady();
                     // A newly chosen folder starts counting from its first subfolder again.
@@ -231,7 +232,7 @@ namespace BatchAddData
             //获取数据文件夹 
             sjfolder = readFolder.ToLower().Replace(txtPhysicsPath.Text.Trim().ToLower(), "");
             // Drops the separator left over after removing the physical path.
-            sjfolder = (sjfolder != "" && sjfolder[0] == '\\') ? sjfolder.Remove(0,1) : sjfolder;
+            sjfolder = (sjfolder != "" && sjfolder[0] == Path.DirectorySeparatorChar) ? sjfolder.Remove(0,1) : sjfolder;
             sjfolder = (sjfolder != "") ? sjfolder + "/" : "";            
             Thread t = new Thread(new ThreadStart(Start));
             t.Start();
@@ -293,7 +294,7 @@ namespace BatchAddData
 
                     ArrayList datafiles = new ArrayList(); //影片文件名s
 
-                    string folderdisplayname = folder.Substring(folder.LastIndexOf('\\') + 1); //显示用的名称
+                    string folderdisplayname = folder.Substring(folder.LastIndexOf(Path.DirectorySeparatorChar) + 1); //显示用的名称
                     Invoke(rs, string.Format("\r\n正在读取目录[{0}] \r\n还有 {1} 个目录未读取"
                         , folderdisplayname, total - success));
 
