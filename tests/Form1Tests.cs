@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -187,10 +188,10 @@ public class Form1Tests
         {
             conn.Open();
             SqliteDataReader reader = new SqliteCommand(sql, conn).ExecuteReader();
-            string[] rows = new string[0];
+            List<string> rows = new List<string>();
             while (reader.Read())
-                rows = rows.Concat(new[] { string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(i => reader[i])) }).ToArray();
-            return rows;
+                rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(i => reader[i])));
+            return rows.ToArray();
         }
     }
 
@@ -203,17 +204,18 @@ public class Form1Tests
         using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(600, 400))
             picture.Save(Path.Combine(root, "Batch/影片A/cover.png"));
 
-        using (Form1 form = ShowReady(database, root, Path.Combine(root, "Batch")))
+        string batch = Path.Combine(root, "Batch");
+        using (Form1 form = ShowReady(database, root, batch))
         {
             // A folder outside the physical path is refused and leaves the chosen one.
             Choose(form, "btnSelectFolder", "folderBrowserDialog1", Path.GetTempPath());
-            Assert.Equal("影片文件夹为" + Path.Combine(root, "Batch"), Status(form, "lblFolderStatus"));
+            Assert.Equal("影片文件夹为" + batch, Status(form, "lblFolderStatus"));
 
             ((Button)Find(form, "btnStart")).PerformClick();
             RunUntil(form, "的读取已完成");
 
             string log = Find(form, "txtLog").Text;
-            Assert.EndsWith("对目录[" + Path.Combine(root, "Batch") + "]的读取已完成。\r\n", log);
+            Assert.EndsWith("对目录[" + batch + "]的读取已完成。\r\n", log);
             Assert.Contains("正在读取目录[影片A]", log);
             Assert.Contains("数据录入成功，影片集数: 2", log);
             ToolStripProgressBar progress = (ToolStripProgressBar)((StatusStrip)Find(form, "statusStrip1")).Items["progress1"];
@@ -234,9 +236,10 @@ public class Form1Tests
 
         string pic = Rows(database, "select pic from bf_films where name = '影片A'")[0];
         Assert.Matches(@"^\d{6}/\d{11}\.jpg$", pic);
-        using (System.Drawing.Image thumbnail = System.Drawing.Image.FromFile(Path.Combine(Application.StartupPath, "Upload", pic)))
+        string thumbnailPath = Path.Combine(Application.StartupPath, "Upload", pic);
+        using (System.Drawing.Image thumbnail = System.Drawing.Image.FromFile(thumbnailPath))
             Assert.Equal(new System.Drawing.Size(300, 200), thumbnail.Size);
-        File.Delete(Path.Combine(Application.StartupPath, "Upload", pic));
+        File.Delete(thumbnailPath);
         Assert.Equal(new[] { "" }, Rows(database, "select pic from bf_films where name = '影片B'"));
     }
 
