@@ -243,8 +243,8 @@ namespace BatchAddData
         /// </summary>
         private void btnStop_Click(object sender, EventArgs e)
         {
+            // Start is enabled again by the "abort" message, once the running worker has stopped.
             this.btnStop.Enabled = false;
-            this.btnStart.Enabled = true;
 
             timer1.Enabled = false;
             lblProcess.Text = "";
@@ -276,8 +276,9 @@ namespace BatchAddData
             foreach (string folder in folders)
             {
                 // The worker thread has no stop flag of its own. It stops when btnStop_Click
-                // re-enables the start button, and it only checks this between folders.
-                if (this.btnStart.Enabled) //终止
+                // disables the stop button or the start button is enabled again, and it only
+                // checks this between folders.
+                if (this.btnStart.Enabled || !this.btnStop.Enabled) //终止
                     break;
 
                 tmpIndex++; //当前 文件夹 编号
@@ -306,14 +307,14 @@ namespace BatchAddData
                     foreach (string file in files)
                     {
                         string fileExt = System.IO.Path.GetExtension(file).ToLower();
-                        // The extension is matched as a substring of the list. When a folder holds
+                        // The extension must equal an entry of the list. When a folder holds
                         // several pictures or text files, the last one enumerated wins, because
                         // pic and intro are overwritten.
-                        if (".jpg|.gif|.bmp|.png|.jpeg".IndexOf(fileExt) != -1)
+                        if (Array.IndexOf(".jpg|.gif|.bmp|.png|.jpeg".Split('|'), fileExt) != -1)
                         {
                             pic = UploadPic(file);
                         }
-                        else if (".txt|.ini|.xml|.inf".IndexOf(fileExt) != -1)
+                        else if (Array.IndexOf(".txt|.ini|.xml|.inf".Split('|'), fileExt) != -1)
                         {
                             intro = ReadTxtContent(file);
                         }
@@ -518,7 +519,7 @@ namespace BatchAddData
 
         /// <summary>
         /// Each of %, _, ' and [ is wrapped in brackets, the form Access uses for literal
-        /// characters in LIKE patterns. Only intro passes through this before it is stored.
+        /// characters in LIKE patterns.
         /// </summary>
         private string RegEsc(string str)
         {
@@ -559,7 +560,7 @@ namespace BatchAddData
 
             // timeLong and complete are passed by the caller. The batch run uses 90 and 1, while
             // the probe row uses 0 and 0.
-            return ExecuteNonQuery(t, pathID, name, director, player, playYear, timeLong, filmClass, filmClassID, filmProvenance, filmProvenanceID, highLight, RegEsc(intro), pic, folder, episodeNum, keyword, isCommend, complete) > 0;
+            return ExecuteNonQuery(t, pathID, name, director, player, playYear, timeLong, filmClass, filmClassID, filmProvenance, filmProvenanceID, highLight, intro, pic, folder, episodeNum, keyword, isCommend, complete) > 0;
         }
 
         private bool Delete(string id)

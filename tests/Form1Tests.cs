@@ -199,8 +199,8 @@ public class Form1Tests
     public void StartAddsEachSubfolderAsAFilmWithItsEpisodes()
     {
         string database = MakeDatabase();
-        string root = MakeFolder("Batch/影片A/ep1.rmvb", "Batch/影片A/ep2.rmvb", "Batch/影片A/.hidden", "Batch/影片B/ep.rmvb");
-        File.WriteAllText(Path.Combine(root, "Batch/影片A/简介.txt"), "一部好片", Encoding.GetEncoding("GB2312"));
+        string root = MakeFolder("Batch/影片A/ep1.rmvb", "Batch/影片A/ep2.rmvb", "Batch/影片A/.hidden", "Batch/影片B/ep");
+        File.WriteAllText(Path.Combine(root, "Batch/影片A/简介.txt"), "100%好片_'[新]'", Encoding.GetEncoding("GB2312"));
         using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(600, 400))
             picture.Save(Path.Combine(root, "Batch/影片A/cover.png"));
 
@@ -226,10 +226,10 @@ public class Form1Tests
         string[] films = Rows(database, "select name, folder, intro, episodeNum, timeLong, complete, pathID, filmClass, filmClassID, " +
             "filmProvenance, filmProvenanceID from bf_films order by name");
         Assert.Equal(new[] {
-            "影片A|batch/影片A|一部好片|2|90|1|1|动作片|4|香港|2",
+            "影片A|batch/影片A|100%好片_'[新]'|2|90|1|1|动作片|4|香港|2",
             "影片B|batch/影片B|暂无介绍|1|90|1|1|动作片|4|香港|2" }, films);
         // Episodes are numbered in the order the folder lists them, which the file system sets.
-        Assert.Equal(new[] { "影片A|ep1.rmvb", "影片A|ep2.rmvb", "影片B|ep.rmvb" }, Rows(database,
+        Assert.Equal(new[] { "影片A|ep1.rmvb", "影片A|ep2.rmvb", "影片B|ep" }, Rows(database,
             "select f.name, d.fileName from bf_FilmDetail d join bf_films f on f.id = d.filmID order by f.name, d.fileName"));
         Assert.Equal(new[] { "影片A|1", "影片A|2", "影片B|1" }, Rows(database,
             "select f.name, d.sn from bf_FilmDetail d join bf_films f on f.id = d.filmID order by f.name, d.sn"));
@@ -258,6 +258,8 @@ public class Form1Tests
                 {
                     log.TextChanged -= stopAfterTheFirstFilm;
                     ((Button)Find(form, "btnStop")).PerformClick();
+                    // Start waits until the stopped run has left its loop.
+                    ((Button)Find(form, "btnStart")).PerformClick();
                 }
             };
             log.TextChanged += stopAfterTheFirstFilm;
