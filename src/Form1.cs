@@ -63,11 +63,14 @@ namespace BatchAddData
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                string previous = dbpath;
                 dbpath = openFileDialog1.FileName;
                 // The status label is only updated on success. OpenDataBase swallows every error
-                // and returns false.
+                // and returns false, and the previous database stays in use.
                 if (this.OpenDataBase())
                     lblDbStatus.Text = "数据库已打开";
+                else
+                    dbpath = previous;
             }
         }
 
@@ -76,10 +79,11 @@ namespace BatchAddData
         /// </summary>
         private bool OpenDataBase()
         {
+            OleDbConnection conn = null;
             try
             {
                 string connstr = string.Format("Provider=Microsoft.Jet.OleDb.4.0;Data Source={0};Persist Security Info=True;", dbpath);
-                OleDbConnection conn = new OleDbConnection(connstr);
+                conn = new OleDbConnection(connstr);
                 conn.Open();
 
                 // The lists are cleared only after the connection opens, so a database that fails
@@ -128,6 +132,11 @@ namespace BatchAddData
             {
                 return false;
             }   
+            finally
+            {
+                if (conn != null)
+                    conn.Close();
+            }
         }
 
         /// <summary>
@@ -628,6 +637,8 @@ namespace BatchAddData
              newpath = Path.Combine(newpath, filename);
             System.Drawing.Image thumbnail = Myimg.GetThumbnailImage((int)tmpwidth, (int)tmpheight, null, new System.IntPtr());
             thumbnail.Save(newpath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            thumbnail.Dispose();
+            Myimg.Dispose();
 
             return temppath;
         }
