@@ -258,7 +258,7 @@ public class Form1Tests
                 {
                     log.TextChanged -= stopAfterTheFirstFilm;
                     ((Button)Find(form, "btnStop")).PerformClick();
-                    // Start waits until the stopped run has left its loop.
+                    // Start stays disabled until the stopped run has left its loop, so this click does nothing.
                     ((Button)Find(form, "btnStart")).PerformClick();
                 }
             };
