@@ -372,7 +372,7 @@ namespace BatchAddData
         /// <summary>
         /// 显示日志
         /// </summary>
-        protected delegate void RefreshMsgDelegate(string success);
+        protected delegate void RefreshMsgDelegate(string msg);
         /// <summary>
         /// This runs on the UI thread through Invoke. "complate" and "abort" are control words sent
         /// by Start, not log text, so their spelling must match there.
