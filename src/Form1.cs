@@ -210,19 +210,19 @@ namespace BatchAddData
         /// </summary>
         private void btnStart_Click(object sender, EventArgs e)
         {
-            string warmtxt = "";
+            string warntxt = "";
             if (this.cbxPath.Text == "")
-                warmtxt += "请选择存放目录\r\n";
+                warntxt += "请选择存放目录\r\n";
             if (this.cbxProvenance.Text == "")
-                warmtxt += "请选择影片产地\r\n";
+                warntxt += "请选择影片产地\r\n";
             if (this.cbxSecondClass.Text == "")
-                warmtxt += "请选择影片分类\r\n";
+                warntxt += "请选择影片分类\r\n";
             if (this.txtPhysicsPath.Text.Trim() == "")
-                warmtxt += "请输入存放目录的物理路径\r\n";
+                warntxt += "请输入存放目录的物理路径\r\n";
 
-            if (warmtxt != "")
+            if (warntxt != "")
             {
-                MessageBox.Show(warmtxt, "注意", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(warntxt, "注意", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
