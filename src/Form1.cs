@@ -648,9 +648,7 @@ namespace BatchAddData
             // Intro files are read as GB2312 whatever their real encoding.
             using (StreamReader sr = new StreamReader(filename, System.Text.Encoding.GetEncoding("GB2312")))
             {
-                string intro = sr.ReadToEnd();
-
-                return intro;
+                return sr.ReadToEnd();
             }
         }
 
