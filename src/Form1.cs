@@ -125,7 +125,6 @@ namespace BatchAddData
                 }
                 dr.Close();
 
-                conn.Close();
                 return true;
             }
             catch
